@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Tap to replay the opening: switch the music and restart its animation.
+/// </summary>
+public class ReOpning : MonoBehaviour {
+
+	void OnMouseDown()
+	{
+		GameObject.Find("SoundManager").GetComponent<SoundManager>().StopAudio(1);    
+		GameObject.Find("SoundManager").GetComponent<SoundManager>().PlayAudio(0);  
+
+		GameObject obj = GameObject.Find("opening_animation");
+		obj.transform.position = new Vector3(0,0,-9);
+		movei movei = obj.GetComponent<movei>();
+		movei.is_start = true;
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Footprint item pickup; any trigger contact counts, with no tag check.
+/// </summary>
+public class item_foot : MonoBehaviour {
+
+		public item_foot () {
+		}
+		
+		// Use this for initialization
+		void Start () {
+		}
+		
+		// Update is called once per frame
+		void Update () {
+		}
+		
+		//Player側から呼ばれる
+		void OnTriggerEnter2D(Collider2D c) {
+			//足跡アイテムを取得済みにする
+			SaveManager.SetItemFoot(1);
+			
+			//自身を削除する
+			Object.Destroy(gameObject);
+		}
+}
