@@ -11,6 +11,7 @@ public class LithingMoney : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
+		money_material = GetComponent<Renderer>().material;
 		//色を変更
 		money_material.color = Color.magenta;
 
