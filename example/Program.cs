@@ -12,7 +12,7 @@ static class Program
 		go.transform.position = new Vector3(x, 0, 0);
 		foreach (Type t in scripts)
 		{
-			go.GetType().GetMethod("AddComponent").MakeGenericMethod(t).Invoke(go, null);
+			go.AddComponent(t);
 		}
 		return go;
 	}

@@ -77,9 +77,15 @@ namespace UnityEngine
 			return components.OfType<T>().ToArray();
 		}
 
-		public T AddComponent<T>() where T : Component, new()
+		public T AddComponent<T>() where T : Component
 		{
-			T c = new T { gameObject = this };
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(System.Type type)
+		{
+			Component c = (Component)System.Activator.CreateInstance(type);
+			c.gameObject = this;
 			components.Add(c);
 			return c;
 		}
