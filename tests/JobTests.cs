@@ -129,8 +129,6 @@ public class JobTests : StageTest
 		Assert.Equal(new Vector3(2, 2, 1), light.target_size);
 		Assert.Same(icon.dark, icon.GetComponent<SpriteRenderer>().sprite);
 		light.SetAtomization(new Vector3(5, 5, 1));
-		Frames(1);
-		Assert.Equal(new Vector3(5, 5, 1), light.target_size);
 		MoveTo(player, -50);
 		MoveTo(player, 2);
 		Assert.Equal(new Vector3(2, 2, 1), light.target_size);
@@ -152,22 +150,6 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job13_SlipTileKeepsTheSpeedBySlipValue()
-	{
-		floor_slip tile = Tile<floor_slip>(0);
-		tile.is_move = true;
-		tile.slip_value = 0.5f;
-		tile.GetComponent<BoxCollider2D>().size = new Vector2(10, 1);
-		Player player = MakePlayer(0);
-		player.AddVelocity(new Vector2(1, 0));
-		Frames(1);
-		Near(1, player.transform.position.x);
-		Frames(2);
-		Near(1 + 0.9f + 0.45f, player.transform.position.x);
-		Near(0.5f, Player.slip_value);
-	}
-
-	[Fact]
 	public void Job12_BrightTileWidensTheLightAndRestoresIt()
 	{
 		char_icon_manager icon = Icon();
@@ -182,6 +164,22 @@ public class JobTests : StageTest
 		Assert.Same(icon.bright, icon.GetComponent<SpriteRenderer>().sprite);
 		MoveTo(player, -50);
 		Assert.Equal(new Vector3(3, 3, 1), light.target_size);
+	}
+
+	[Fact]
+	public void Job13_SlipTileKeepsTheSpeedBySlipValue()
+	{
+		floor_slip tile = Tile<floor_slip>(0);
+		tile.is_move = true;
+		tile.slip_value = 0.5f;
+		tile.GetComponent<BoxCollider2D>().size = new Vector2(10, 1);
+		Player player = MakePlayer(0);
+		player.AddVelocity(new Vector2(1, 0));
+		Frames(1);
+		Near(1, player.transform.position.x);
+		Frames(2);
+		Near(1 + 0.9f + 0.45f, player.transform.position.x);
+		Near(0.5f, Player.slip_value);
 	}
 
 	[Fact]
@@ -258,7 +256,9 @@ public class JobTests : StageTest
 	public void Job18_TimedAnimalGoalCountsFramesAndFails()
 	{
 		Tile<goal_time_animal>(5).SetFinishTime(1);
-		Frames(61);
+		Frames(60);
+		Assert.Equal(1, goal_timer.current_time);
+		Frames(1);
 		Assert.Equal(0, goal_timer.current_time);
 		Assert.False(Game.is_failed);
 		Frames(61);

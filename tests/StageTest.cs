@@ -30,11 +30,16 @@ public abstract class StageTest
 	}
 
 	// A tile or pickup: the script on a trigger box.
+	protected static Component Tile(Type type, float x, float y = 0)
+	{
+		GameObject go = Make(type.Name, x, y, typeof(BoxCollider2D), typeof(SpriteRenderer));
+		go.GetComponent<BoxCollider2D>().isTrigger = true;
+		return go.AddComponent(type);
+	}
+
 	protected static T Tile<T>(float x, float y = 0) where T : Component
 	{
-		GameObject go = Make(typeof(T).Name, x, y, typeof(T), typeof(BoxCollider2D), typeof(SpriteRenderer));
-		go.GetComponent<BoxCollider2D>().isTrigger = true;
-		return go.GetComponent<T>();
+		return (T)Tile(typeof(T), x, y);
 	}
 
 	// The player as its prefab is made: tagged Player, with a trigger box and a Rigidbody2D.
