@@ -202,7 +202,7 @@ public class JobTests : StageTest
 	{
 		AudioSource[] sounds = Sounds();
 		Icon();
-		object_animal animal = Animal(20, out GameObject aura);
+		Animal(20, out GameObject aura);
 		goal_animal goal = Tile<goal_animal>(5);
 		goal.GetComponent<Renderer>().enabled = false;
 		Player player = MakePlayer();
@@ -212,11 +212,7 @@ public class JobTests : StageTest
 		MoveTo(aura.transform, 20);
 		Assert.True(goal.GetComponent<Renderer>().enabled);
 		MoveTo(player, 5.5f);
-		Assert.True(Game.is_clear);
-		Assert.False(Player.is_move);
-		Assert.True(sounds[2].isPlaying);
-		MoveTo(player, 9);
-		Assert.Equal(goal.transform.position, player.transform.position);
+		AssertCleared(goal, player, sounds);
 	}
 
 	[Fact]
@@ -245,11 +241,7 @@ public class JobTests : StageTest
 		Player player = MakePlayer();
 		Frames(1);
 		MoveTo(player, 3.5f);
-		Assert.True(Game.is_clear);
-		Assert.False(Player.is_move);
-		Assert.True(sounds[2].isPlaying);
-		MoveTo(player, 9);
-		Assert.Equal(goal.transform.position, player.transform.position);
+		AssertCleared(goal, player, sounds);
 	}
 
 	[Fact]

@@ -97,6 +97,16 @@ public abstract class StageTest
 		c.gameObject.SendMessage("OnMouseDown");
 	}
 
+	// A goal that clears: the flag, the goal's sound, the player held and kept on the goal.
+	protected static void AssertCleared(Component goal, Player player, AudioSource[] sounds)
+	{
+		Assert.True(Game.is_clear);
+		Assert.False(Player.is_move);
+		Assert.True(sounds[2].isPlaying);
+		MoveTo(player, 9);
+		Assert.Equal(goal.transform.position, player.transform.position);
+	}
+
 	protected static void Near(float expected, float actual)
 	{
 		Assert.Equal(expected, actual, 3);
