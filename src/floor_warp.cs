@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -55,12 +56,11 @@ public class floor_warp : MonoBehaviour {
 				//探すIDを初期化
 				int i = 0;
 
-				// FindObjectsOfType returns an array, so indexing past its end throws rather than
-				// giving null.
+				// Past the last tile ElementAtOrDefault gives null, which ends the search.
 				while(true)
 				{
 					//登録されているワープ床を全て検索する
-					floor_warp w = FindObjectsOfType<floor_warp>()[i];
+					floor_warp w = FindObjectsOfType<floor_warp>().ElementAtOrDefault(i);
 					
 					//ものがなくなったら終了
 					if(w == null)

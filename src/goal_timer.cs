@@ -15,7 +15,7 @@ public class goal_timer : MonoBehaviour {
 	public static int current_time;
 
 	/// <summary>
-	/// Read from server binds; 0 when missing or not a number.
+	/// Read from server binds; -1 when missing or not a number, so that no clear matches.
 	/// </summary>
 	public int debugTargetTime;
 	public int debugTargetStage;
@@ -27,15 +27,15 @@ public class goal_timer : MonoBehaviour {
 		//無効に
 		game_end = false;
 
-		//デバッグ用の数値を取得(存在しなければ0にしとく
+		//デバッグ用の数値を取得(存在しなければ-1にしとく
 		if (!(int.TryParse(SylaRiaFramework.Server.GetBind("debug_target_time"), out debugTargetTime)))
 		{
-			// TryParse has already written 0 on failure; the line makes the default plain.
-			debugTargetTime = 0;
+			// TryParse writes 0 on failure, which a clear at 0 seconds on stage 0 would match.
+			debugTargetTime = -1;
 		}
 		if (!(int.TryParse(SylaRiaFramework.Server.GetBind("debug_target_stage"), out debugTargetStage)))
 		{
-			debugTargetStage = 0;
+			debugTargetStage = -1;
 		}
 	}
 

@@ -348,7 +348,7 @@ public class JobTests : StageTest
 		char_icon_manager icon = Icon();
 		itme_money money = Tile<itme_money>(2);
 		money.min = 5;
-		money.max = 6;
+		money.max = 5;
 		Player player = MakePlayer();
 		Frames(1);
 		MoveTo(player, 2);
