@@ -12,7 +12,6 @@ public class ReOpning : MonoBehaviour {
 
 		GameObject obj = GameObject.Find("opening_animation");
 		obj.transform.position = new Vector3(0,0,-9);
-		movei movei = obj.GetComponent<movei>();
-		movei.is_start = true;
+		obj.GetComponent<movei>().is_start = true;
 	}
 }

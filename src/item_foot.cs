@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class item_foot : MonoBehaviour {
 
-		public item_foot () {
-		}
-		
 		// Use this for initialization
 		void Start () {
 		}

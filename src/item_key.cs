@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class item_key : MonoBehaviour {
 		
-		public item_key () {
-		}
-		
 		// Use this for initialization
 		void Start () {
 		}

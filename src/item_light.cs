@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class item_light : MonoBehaviour {
 
-		public item_light () {
-		}
-		
 		// Use this for initialization
 		void Start () {
 		}

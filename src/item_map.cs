@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class item_map : MonoBehaviour {
 
-		public item_map () {
-		}
-		
 		// Use this for initialization
 		void Start () {
 		}

@@ -40,16 +40,16 @@ public class team_mover : MonoBehaviour {
 	void Update () {
 
 		//キャラクター同士の感覚調整用
-		float move_count_next = 6.3f;
+		float move_value = 6.3f;
 
 		//移動値に、自身の反転ID*移動数（今一番前を自分が走っているなら０）
-		move_count_next = move_count_next * (ID - move_count);
+		move_value = move_value * (ID - move_count);
 
 		//目標座標を決定	基本位置を基準にする
 		destPos = start_pos;
 
 		//目標座標に移動値を加算
-		destPos.x += move_count_next;
+		destPos.x += move_value;
 
 
 		//座標を更新する（内分値は0.2）
@@ -86,9 +86,7 @@ public class team_mover : MonoBehaviour {
 		}
 
 		//今回の変更を記録
-		{
-			team_mover.vector = value;
-		}
+		vector = value;
 	}
 
 	public float GetOffsetX()
