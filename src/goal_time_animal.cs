@@ -5,13 +5,13 @@ using UnityEngine;
 /// </summary>
 public class goal_time_animal : MonoBehaviour {
 
-	private int current_flame;
+	private int current_frame;
 
 	// 初期化
 	void Start () {
 		// Counts frames, so the length of a second depends on frame rate: at 30 fps one tick takes
 		// about 2 s.
-		current_flame= 0;
+		current_frame= 0;
 
 		// Clearing the shared flag lets the countdown run in the new scene.
 		goal_timer.game_end = false;
@@ -24,13 +24,13 @@ public class goal_time_animal : MonoBehaviour {
 		if(!goal_timer.game_end)
 		{	
 			//経過フレーム数を１足す
-			current_flame++;
+			current_frame++;
 			
 			//経過フレーム数が60を越えたら（経過時間が１秒を超えたら）リセット実行
-			if(current_flame > 60)
+			if(current_frame > 60)
 			{
 				//カレントフレームのリセットをする
-				current_flame = 0;
+				current_frame = 0;
 				//経過時間を１減らす
 				goal_timer.current_time--;
 
@@ -81,7 +81,7 @@ public class goal_time_animal : MonoBehaviour {
 	void OnDestroy() {
 		// Resets the statics shared with goal_timer for the next scene.
 		goal_timer.finish_time_ = 0;
-		current_flame = 0;
+		current_frame = 0;
 	}
 
 	//経過時間を設定する関数

@@ -10,7 +10,7 @@ public class goal_timer : MonoBehaviour {
 	//終了時間（ブロック設定場所で使いまっせ！
 	public static int finish_time_;
 	//経過時間
-	private float current_flame;
+	private float elapsed_time;
 	//現在の時間
 	public static int current_time;
 
@@ -22,18 +22,18 @@ public class goal_timer : MonoBehaviour {
 
 	// 初期化
 	void Start () {
-		current_flame = 0;
+		elapsed_time = 0;
 
 		//無効に
 		game_end = false;
 
 		//デバッグ用の数値を取得(存在しなければ-1にしとく
-		if (!(int.TryParse(SylaRiaFramework.Server.GetBind("debug_target_time"), out debugTargetTime)))
+		if (!int.TryParse(SylaRiaFramework.Server.GetBind("debug_target_time"), out debugTargetTime))
 		{
 			// TryParse writes 0 on failure, which a clear at 0 seconds on stage 0 would match.
 			debugTargetTime = -1;
 		}
-		if (!(int.TryParse(SylaRiaFramework.Server.GetBind("debug_target_stage"), out debugTargetStage)))
+		if (!int.TryParse(SylaRiaFramework.Server.GetBind("debug_target_stage"), out debugTargetStage))
 		{
 			debugTargetStage = -1;
 		}
@@ -44,7 +44,7 @@ public class goal_timer : MonoBehaviour {
 	{
 		//変数を元に戻しておく
 		finish_time_ = 0;
-		current_flame = 0;
+		elapsed_time = 0;
 	}
 
 	/// <summary>
@@ -56,13 +56,13 @@ public class goal_timer : MonoBehaviour {
 		if(!game_end)
 		{
 			//現在の経過時刻に+する
-			current_flame += Time.deltaTime;
+			elapsed_time += Time.deltaTime;
 
 			//経過時間が１秒を超えたら減らす
-			if(current_flame > 1)
+			if(elapsed_time > 1)
 			{
 				//経過時間のリセット
-				current_flame = 0;
+				elapsed_time = 0;
 				//現在の時間を減らす
 				current_time--;
 

@@ -22,12 +22,12 @@ public class itme_money : MonoBehaviour {
 			FindObjectOfType<char_icon_manager>().SetState(char_icon_manager.STATE.MONEY , true);
 
 			//少額から中額くらいを手に入れる
-			int u_value = UnityEngine.Random.Range(min,max + 1);
+			int money = Random.Range(min,max + 1);
 			
 			//プレイヤー側に渡す処理
-			Player.get_money += u_value;
+			Player.get_money += money;
 			  //セーブデータに反映
-			SaveManager.AddCurrentMoney(u_value);
+			SaveManager.AddCurrentMoney(money);
 			
 			//自分を消す
 			Destroy(gameObject);

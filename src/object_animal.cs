@@ -61,15 +61,15 @@ public class object_animal : MonoBehaviour {
 			if(is_move)
 			{
 				//進行方向格納する(移動したい座標から今の座標を引いてる)
-				Vector3 def = target - transform.position;
+				Vector3 direction = target - transform.position;
 				//移動
-				transform.position += def*0.1f;
+				transform.position += direction*0.1f;
 				
 				//追従座標を更新する
 				target = GameObject.FindObjectOfType<Player>().transform.position;
 				
 				//現在の進行方向から角度を出す
-				float angle = 180/Mathf.PI * Mathf.Atan2(def.y, def.x);
+				float angle = 180/Mathf.PI * Mathf.Atan2(direction.y, direction.x);
 				
 				//角度からアニメーションを決める
 				if(-70 < angle && angle < 70)
