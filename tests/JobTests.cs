@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// One test a job of shared/JOBS.md, numbered as there.
+// One test for each job the scripts do, through the scripts as a scene joins them.
 public class JobTests : StageTest
 {
 	[Fact]
-	public void Job01_AlbamCreatesTheTouchController()
+	public void AlbamCreatesTheTouchController()
 	{
 		Make("albam", 0, 0, typeof(Albam));
 		Frames(1);
@@ -13,7 +13,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job02_DeleteDataSavesAtStart()
+	public void DeleteDataSavesAtStart()
 	{
 		SaveManager.AddCurrentMoney(7);
 		SaveManager.SetClearStage(3);
@@ -24,7 +24,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job03_MoneyLightTurnsMagentaAndSetsItsPass()
+	public void MoneyLightTurnsMagentaAndSetsItsPass()
 	{
 		Material material = Make("light", 0, 0, typeof(Renderer), typeof(LithingMoney)).GetComponent<Renderer>().material;
 		Frames(2);
@@ -33,7 +33,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job04_MenuItemsNumberedInStartOrderAndFirstTapKept()
+	public void MenuItemsNumberedInStartOrderAndFirstTapKept()
 	{
 		GameObject first = Make("first", 0, 0, typeof(MenuChecker));
 		GameObject second = Make("second", 0, 0, typeof(MenuChecker));
@@ -45,7 +45,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job05_PriceTagHidesOnceMoneyReachesThePrice()
+	public void PriceTagHidesOnceMoneyReachesThePrice()
 	{
 		MoneyCheck tag = Make("tag", 0, 0, typeof(MoneyCheck)).GetComponent<MoneyCheck>();
 		tag.target_price = 100;
@@ -58,7 +58,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job06_LightStripRunsRightAndLoops()
+	public void LightStripRunsRightAndLoops()
 	{
 		GameObject strip = Make("strip", 6.675f, 2, typeof(MoneyLight));
 		Frames(1);
@@ -69,7 +69,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job07_TapReplaysTheOpening()
+	public void TapReplaysTheOpening()
 	{
 		AudioSource[] sounds = Sounds();
 		sounds[1].Play();
@@ -88,7 +88,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job08_ScrollingTextWrapsRound()
+	public void ScrollingTextWrapsRound()
 	{
 		GameObject text = Make("text", -3.2f, 0, typeof(RollText));
 		Frames(10);
@@ -98,7 +98,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job09_HoleTileCatchesThePlayer()
+	public void HoleTileCatchesThePlayer()
 	{
 		AudioSource[] sounds = Sounds();
 		char_icon_manager icon = Icon();
@@ -117,7 +117,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job10_DarkTileShrinksTheLightOncePerEntry()
+	public void DarkTileShrinksTheLightOncePerEntry()
 	{
 		char_icon_manager icon = Icon();
 		mask light = Make("mask", 0, 30, typeof(mask)).GetComponent<mask>();
@@ -135,7 +135,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job11_PushTilePushesWhileOnIt()
+	public void PushTilePushesWhileOnIt()
 	{
 		char_icon_manager icon = Icon();
 		floor_move tile = Tile<floor_move>(0);
@@ -150,7 +150,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job12_BrightTileWidensTheLightAndRestoresIt()
+	public void BrightTileWidensTheLightAndRestoresIt()
 	{
 		char_icon_manager icon = Icon();
 		mask light = Make("mask", 0, 30, typeof(mask)).GetComponent<mask>();
@@ -167,7 +167,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job13_SlipTileKeepsTheSpeedBySlipValue()
+	public void SlipTileKeepsTheSpeedBySlipValue()
 	{
 		floor_slip tile = Tile<floor_slip>(0);
 		tile.is_move = true;
@@ -183,7 +183,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job14_WarpTileSendsThePlayerToTheNext()
+	public void WarpTileSendsThePlayerToTheNext()
 	{
 		AudioSource[] sounds = Sounds();
 		char_icon_manager icon = Icon();
@@ -198,7 +198,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job15_AnimalGoalShownWhenAllGatheredAndClears()
+	public void AnimalGoalShownWhenAllGatheredAndClears()
 	{
 		AudioSource[] sounds = Sounds();
 		Icon();
@@ -216,7 +216,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job16_KeyOpensTheDoorWhichSavesAndGoesToResult()
+	public void KeyOpensTheDoorWhichSavesAndGoesToResult()
 	{
 		Sounds();
 		Tile<item_key>(2);
@@ -234,7 +234,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job17_StairsClearTheStage()
+	public void StairsClearTheStage()
 	{
 		AudioSource[] sounds = Sounds();
 		goal_stairs goal = Tile<goal_stairs>(3);
@@ -245,7 +245,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job18_TimedAnimalGoalCountsFramesAndFails()
+	public void TimedAnimalGoalCountsFramesAndFails()
 	{
 		Tile<goal_time_animal>(5).SetFinishTime(1);
 		Frames(60);
@@ -260,7 +260,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job19_TimedGoalCountsSecondsAndFails()
+	public void TimedGoalCountsSecondsAndFails()
 	{
 		Tile<goal_timer>(5).SetFinishTime(1);
 		Frames(2, 0.6f);
@@ -272,7 +272,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job20_OwnedItemIconsFollowTheSave()
+	public void OwnedItemIconsFollowTheSave()
 	{
 		SaveManager.SetItemLight(1);
 		is_active_item owned = Tile<is_active_item>(0);
@@ -287,7 +287,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job21_BuyButtonActiveBelow100AndRefreshedOnTap()
+	public void BuyButtonActiveBelow100AndRefreshedOnTap()
 	{
 		SaveManager.SetItemFoot(100);
 		is_buy_item button = Tile<is_buy_item>(0);
@@ -301,7 +301,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job22_AllClearMarkShownAt47()
+	public void AllClearMarkShownAt47()
 	{
 		SaveManager.SetClearStage(47);
 		is_clear mark = Tile<is_clear>(0);
@@ -311,7 +311,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job23_FootLightAndMapPickupsSaved()
+	public void FootLightAndMapPickupsSaved()
 	{
 		Tile<item_foot>(2);
 		Tile<item_light>(4);
@@ -327,7 +327,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job24_ItemWindowSlidesAsTheButtonIsTapped()
+	public void ItemWindowSlidesAsTheButtonIsTapped()
 	{
 		item_show.is_show = false;
 		item_window window = Make("window", 0, 0, typeof(item_window)).GetComponent<item_window>();
@@ -342,7 +342,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job25_MoneyPickupAddsToPlayerAndSave()
+	public void MoneyPickupAddsToPlayerAndSave()
 	{
 		AudioSource[] sounds = Sounds();
 		char_icon_manager icon = Icon();
@@ -360,7 +360,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job26_MaskEasesToItsTargetAndKeepsAtLeast125()
+	public void MaskEasesToItsTargetAndKeepsAtLeast125()
 	{
 		mask light = Make("mask", 0, 0, typeof(mask)).GetComponent<mask>();
 		light.SetAtomization(new Vector3(2, 2, 1));
@@ -371,7 +371,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job27_MinimapFramedOnTheStageAndShownWhileActive()
+	public void MinimapFramedOnTheStageAndShownWhileActive()
 	{
 		mini_map.is_active = false;
 		StageLeader.center_pos = new Vector3(10.5f, -5.5f, 0);
@@ -389,7 +389,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job28_AnimalFollowsThePlayerOnceTouched()
+	public void AnimalFollowsThePlayerOnceTouched()
 	{
 		char_icon_manager icon = Icon();
 		object_animal animal = Animal(5, out GameObject aura);
@@ -405,7 +405,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job29_HpGaugeAndGameOverBelowZero()
+	public void HpGaugeAndGameOverBelowZero()
 	{
 		player_hp.current_hp = 10;
 		GameObject gauge = Make("hp", 0, 0, typeof(player_hp));
@@ -421,7 +421,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job30_TapResetsThePlayersMoney()
+	public void TapResetsThePlayersMoney()
 	{
 		Player.get_money = 50;
 		GameObject button = Make("reset", 0, 0, typeof(reset_money));
@@ -431,7 +431,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job31_PlayerSpawnedFromItsPrefabAtTheOrigin()
+	public void PlayerSpawnedFromItsPrefabAtTheOrigin()
 	{
 		Player prefab = MakePlayer(3, 3);
 		Resources.Add("Prefabs/player/player", prefab.gameObject);
@@ -446,7 +446,7 @@ public class JobTests : StageTest
 	}
 
 	[Fact]
-	public void Job32_TeamRowMovesWithSetVectorAndSetPos()
+	public void TeamRowMovesWithSetVectorAndSetPos()
 	{
 		GameObject lead = Make("lead", 0, 0, typeof(team_mover));
 		Frames(1);
